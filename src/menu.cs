@@ -28,6 +28,7 @@ public class menu : MonoBehaviour {
 		
 		 // Find needs an active object named pnlUpdate in the scene when the menu starts.
 		 animatorUpdate = GameObject.Find("pnlUpdate").GetComponent<Animator>();
+		 dataLoaderScript = GameObject.Find("DataLoader").GetComponent<DataLoader>();
 		 
 		// GetInt returns 0 for a missing key, so a first run shows a high score of 0.
 		skor = PlayerPrefs.GetInt("skorPrefs");
@@ -41,6 +42,7 @@ public class menu : MonoBehaviour {
 		}
 
 		skorText.text = skorTinggi.ToString();
+		StartCoroutine(cekStatusUpdate());
 	}
 
     /// <summary>
