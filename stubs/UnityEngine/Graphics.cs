@@ -1,5 +1,6 @@
 // A plain stand-in for the Unity engine's pictures and UI: it draws nothing and prints what a player would see.
 using System;
+using System.Buffers.Binary;
 using System.IO;
 using System.Text;
 
@@ -57,8 +58,8 @@ namespace UnityEngine {
 		/// <summary>Takes the size of a PNG image; no pixels are decoded, as nothing is drawn.</summary>
 		internal void LoadPng(byte[] data) {
 			if (data.Length < 24 || Encoding.ASCII.GetString(data, 12, 4) != "IHDR") return;
-			width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
-			height = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
+			width = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(16));
+			height = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(20));
 		}
 	}
 
