@@ -25,7 +25,8 @@ public static class Host {
 		GameObject pnlHelp = new GameObject("pnlHelp");
 		pnlHelp.SetActive(false);
 
-		// Before the menu, so that its Start has finished when the menu reads its fields.
+		// Before the menu, so that its Start has finished when the menu waits for its reply: the
+		// stand-in runs coroutines at once.
 		GameObject loader = new GameObject("DataLoader");
 		loader.AddComponent<DataLoader>().renderer = loader.AddComponent<SpriteRenderer>();
 

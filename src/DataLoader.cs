@@ -54,8 +54,8 @@ public class DataLoader : MonoBehaviour {
 		
 
 		}
-		// Runs even when nothing matched, using whatever urlimageappbaru already held.
-		setPicture (urlimageappbaru,true);
+		// Only a record of this game names a picture to download.
+		if (!string.IsNullOrEmpty(urlimageappbaru)) setPicture (urlimageappbaru,true);
 	}
 
 	string GetDataValue(string data, string index){

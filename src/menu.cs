@@ -46,11 +46,14 @@ public class menu : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Reads the DataLoader fields after a fixed two-second wait.
+    /// Reads the DataLoader fields two seconds on, once its reply has come; without a record of
+    /// this game they stay empty and no update is offered.
     /// </summary>
     IEnumerator cekStatusUpdate() {
 
          yield return new WaitForSeconds(2F);
+         // DataLoader sets items when the reply comes; even an empty reply gives one piece.
+         while (dataLoaderScript.items == null || dataLoaderScript.items.Length == 0) yield return null;
          namaAplikasiBaru = dataLoaderScript.namaAplikasiBaru;
          namaPackageAplikasiBaru  = dataLoaderScript.namaPackageBaru;
          urlimageappbaru = dataLoaderScript.urlimageappbaru;
@@ -59,7 +62,7 @@ public class menu : MonoBehaviour {
         Debug.Log("nama aplikasi "+namaAplikasiBaru);
         Debug.Log("urlImage " + urlimageappbaru);
         Debug.Log("status menu " + status);
-         judulAppBaru.text = namaAplikasiBaru.ToUpper();
+         judulAppBaru.text = namaAplikasiBaru?.ToUpper();
         // Only the exact string "1" shows the update panel.
         if (status == "1")
         {

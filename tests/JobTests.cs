@@ -114,6 +114,11 @@ public class JobTests {
 		Host.Load();
 		Assert.Equal("KUIS BARU", Find<Text>("judulAppBaru").text);
 		Assert.DoesNotContain("update_in_tr", console.ToString());
+
+		File.WriteAllText(Path.Combine(root, "updateaplikasi/LoadDataAkhir.php"), string.Format(record, "com.velvarix.lain", "Lain", "com.velvarix.lainbaru", "lain", "1"));
+		console.GetStringBuilder().Clear();
+		Host.Load();
+		Assert.DoesNotContain("Error", console.ToString());
 	}
 
 	[Fact]
