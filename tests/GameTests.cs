@@ -7,15 +7,15 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of the game, through the start's scene and input on the engine stand-in, with the
+/// Tests of the game's scripts, through the start's scene and input on the engine stand-in, with the
 /// web server stand-in serving a web root written here.
 /// </summary>
-public class JobTests {
+public class GameTests {
 	const string record = "Nama Package Lama: {0}|Nama Aplikasi Baru: {1}|Nama Package Baru: {2}|Url Image App Baru: {3}|Status: {4};\n";
 	static readonly string root = Directory.CreateTempSubdirectory().FullName;
 	readonly StringWriter console = new StringWriter();
 
-	static JobTests() {
+	static GameTests() {
 		Directory.CreateDirectory(Path.Combine(root, "updateaplikasi/updateimage"));
 		Directory.CreateDirectory(Path.Combine(root, "adshause"));
 		Directory.CreateDirectory(Path.Combine(root, "tespindahmasuk"));
@@ -26,7 +26,7 @@ public class JobTests {
 		WebServer.Start(root);
 	}
 
-	public JobTests() {
+	public GameTests() {
 		Console.SetOut(console);
 		Updates("1");
 	}
